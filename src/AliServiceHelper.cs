@@ -1,5 +1,4 @@
 using Kingdee.BOS;
-using Kingdee.BOS.BusinessEntity;
 using Kingdee.K3.SCM.Contracts;
 using System.Collections.Generic;
 using Kingdee.K3.SCM.Core.ALI;

@@ -1,5 +1,4 @@
 using Kingdee.BOS;
-using Kingdee.BOS.Model.FormBase;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.K3.SCM.Contracts;
 using System.Collections.Generic;

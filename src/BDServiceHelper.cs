@@ -5,9 +5,6 @@ using Kingdee.BOS;
 using System.Data;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.K3.SCM.Contracts;
-using Kingdee.BOS.Model.FormBase;  
-using Kingdee.BOS.BusinessEntity.BusinessFlow;
-using Kingdee.BOS.Orm.Validation;
 namespace Kingdee.K3.SCM.ServiceHelper
 {
     /// <summary>

@@ -6,7 +6,6 @@ using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Core.SqlBuilder;
 using Kingdee.BOS.Core;
 using Kingdee.BOS.Core.DynamicForm;
-using Kingdee.BOS.Core.Pay;
 using Kingdee.BOS.Core.Metadata;
 using Kingdee.BOS.JSON;
 using Kingdee.BOS.Core.Interaction;
@@ -20,7 +19,6 @@ using Kingdee.K3.Core.FIN.HS;
 using Kingdee.K3.Core.FIN;
 using Kingdee.K3.Core.SCM.SAL;
 using Kingdee.K3.Core.SCM.STK;
-using Kingdee.BOS.FlexibleObject;
 using Kingdee.K3.SCM.Common.BusinessEntity.Common;
 
 namespace Kingdee.K3.SCM.ServiceHelper

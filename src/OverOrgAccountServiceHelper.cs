@@ -3,7 +3,6 @@ using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.BOS.Core.Metadata.FieldElement;
 using Kingdee.BOS.JSON;
 using Kingdee.BOS.Orm.DataEntity;
-using Kingdee.K3.Core.SCM.Enums;
 using Kingdee.K3.Core.SCM.IOS;
 using Kingdee.K3.SCM.Contracts;
 using System;

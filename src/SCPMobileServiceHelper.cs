@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Kingdee.BOS;
 using Kingdee.BOS.Core;
 using Kingdee.BOS.JSON;
-using Kingdee.BOS.Log;
 using Kingdee.BOS.Orm;
 using Kingdee.BOS.Orm.DataEntity;
 using Kingdee.BOS.Orm.Metadata;

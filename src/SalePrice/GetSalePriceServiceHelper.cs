@@ -1,7 +1,6 @@
 using Kingdee.BOS;
 using Kingdee.BOS.Orm;
 using Kingdee.K3.Core.SCM.Args;
-using Kingdee.K3.Core.SCM.BillEntity;
 using Kingdee.K3.Core.SCM.SalePrice;
 using Kingdee.K3.SCM.Contracts;
 using Kingdee.K3.SCM.Contracts.SalePrice;
