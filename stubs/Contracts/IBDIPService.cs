@@ -1,5 +1,4 @@
 // Stand-in for the application server's IBDIPService service contract: only the members that src/ calls.
-using System;
 using System.Collections.Concurrent;
 using Kingdee.BOS;
 using Kingdee.BOS.Orm.DataEntity;

@@ -1,5 +1,4 @@
 // Stand-in for the application server's IBDService service contract: only the members that src/ calls.
-using System;
 using System.Collections.Generic;
 using System.Data;
 using Kingdee.BOS;

@@ -1,5 +1,4 @@
 // Stand-in for the application server's ISaleGetPriceAuto service contract: only the members that src/ calls.
-using System;
 using System.Collections.Generic;
 using Kingdee.BOS;
 using Kingdee.K3.Core.SCM.Args;

@@ -1,5 +1,4 @@
 // Stand-in for the application server's IStockCountService service contract: only the members that src/ calls.
-using System;
 using Kingdee.BOS;
 using Kingdee.BOS.Orm.DataEntity;
 

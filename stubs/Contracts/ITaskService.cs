@@ -1,5 +1,4 @@
 // Stand-in for the application server's ITaskService service contract: only the members that src/ calls.
-using System;
 using Kingdee.BOS;
 using Kingdee.BOS.Core.DynamicForm;
 using Kingdee.K3.SCM.Core.Business;

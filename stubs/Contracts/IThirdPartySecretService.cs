@@ -1,5 +1,4 @@
 // Stand-in for the application server's IThirdPartySecretService service contract: only the members that src/ calls.
-using System;
 using Kingdee.BOS;
 
 namespace Kingdee.K3.SCM.Contracts
