@@ -84,7 +84,7 @@ namespace ServiceHelper.Tests
             AnswerWith(answer);
 
             Assert.Same(answer, OverOrgAccountServiceHelper.GetIOSParameterObj(Ctx, "IOS_SystemParameter"));
-            AssertCalled<ICommonService>("GetSystemParameterObject", Ctx, 0, "IOS_SystemParameter");
+            AssertCalled<ICommonService>("GetSystemParameterObject", Ctx, 0L, "IOS_SystemParameter");
         }
     }
 

@@ -80,7 +80,6 @@ namespace Kingdee.K3.SCM.Contracts
         decimal GetExchangeRate(Context ctx, long iCurrencyFromId, long iCurrencyToId, long iRateType, DateTime dTime);
         decimal GetExchangeRate(Context ctx, long accountOrgID, long tocyId, long fromcyId);
         KeyValuePair<decimal, int> GetExchangeRateAndDecimal(Context ctx, long iCurrencyFromId, long iCurrencyToId, long iRateTypeId, DateTime beginDate, DateTime endDate);
-        KeyValuePair<decimal, int> GetExchangeRateAndDecimal(Context ctx, long iCurrencyFromId, long iCurrencyToId, int iRateTypeId, DateTime beginDate, DateTime endDate);
         DynamicObjectCollection GetFlexSplit(Context ctx, List<string> fNumber);
         Dictionary<string, string> GetFlexValues(Context ctx, int type);
         List<string> GetFlexValuesList(Context ctx, DynamicObject auxObj);
@@ -114,8 +113,7 @@ namespace Kingdee.K3.SCM.Contracts
         DateTime GetStockOrgMaxFinCloseDate(Context ctx, long orgId);
         string GetSysTempRofileConfig(Context ctx, long orgId, string category, string key);
         Dictionary<string, object> GetSysTempRofileConfig(Context ctx, long orgId, string category, List<string> key);
-        DynamicObject GetSystemParameterObject(Context ctx, int arg1, string IOS_SystemParameter);
-        DynamicObject GetSystemParameterObject(Context ctx, long arg1, string CRE_SystemParameter);
+        DynamicObject GetSystemParameterObject(Context ctx, long orgId, string category);
         Dictionary<long, object> GetSystemProfile(Context ctx, string category, string key);
         object GetSystemProfile(Context ctx, long orgId, string category, string key, object defvalue);
         Dictionary<string, object> GetSystemProfileBatch(Context ctx, long[] orgIds, string category, string key);
