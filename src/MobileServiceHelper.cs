@@ -144,10 +144,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public string GetRequestQuery(HttpContext ctx, string skey)
         {
-            // GetRequest is called first and its result discarded; it consumes the body stream
-            // before the form or query lookup below.
             request = ctx.Request;
-            GetRequest(ctx);
             string _query = ""; 
             if (request.RequestType == "GET")
             {
