@@ -37,14 +37,13 @@ namespace Kingdee.K3.SCM.ServiceHelper
         private HttpRequest request;
 
         /// <summary>
-        /// Returning true lets ASP.NET reuse one instance across requests, so the shared request
-        /// field can be overwritten by a concurrent request.
+        /// False: the request is kept in a field, so ASP.NET must give each request its own instance.
         /// </summary>
         public bool IsReusable
         {
             get
             {
-                return true;
+                return false;
             }
         }
 

@@ -104,6 +104,12 @@ namespace ServiceHelper.Tests
             Assert.Empty(AppServer.Calls);
         }
 
+        [Fact]
+        public void EachRequestGetsItsOwnHandlerSinceTheHandlerKeepsTheRequestInAField()
+        {
+            Assert.False(((IHttpHandler)handler).IsReusable);
+        }
+
         [Theory]
         [InlineData("GET", "Key=+v1+", "", "v1")]
         [InlineData("GET", "Other=v1", "Key=v2", "")]
