@@ -13,15 +13,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObjectCollection GetDynamicObjectData(Context ctx, List<long> matIdList, List<long> matTyptLsit, int creatOrgId, List<long> fIdList)
         {
-            var serivce = ServiceFactory.GetLotRuleCodeService(ctx);
+            var service = ServiceFactory.GetLotRuleCodeService(ctx);
             try
             {
-               return serivce.CheckRuleCodeSet(ctx, matIdList, matTyptLsit, creatOrgId, fIdList);
+               return service.CheckRuleCodeSet(ctx, matIdList, matTyptLsit, creatOrgId, fIdList);
             }
             finally
             {
                 // Always released, whether the rule check returns or throws.
-                ServiceFactory.CloseService(serivce);
+                ServiceFactory.CloseService(service);
             }
         }
     }

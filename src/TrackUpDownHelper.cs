@@ -13,15 +13,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObjectCollection GetSubEntityIdsByPPBomEntityId(Context ctx, List<long> lstPPBomEntityId)
         {
-            var serivce = ServiceFactory.GetTrackUpDownService(ctx);
+            var service = ServiceFactory.GetTrackUpDownService(ctx);
             try
             {
-                return serivce.GetSubEntityIdsByPPBomEntityId(ctx, lstPPBomEntityId);
+                return service.GetSubEntityIdsByPPBomEntityId(ctx, lstPPBomEntityId);
             }
             finally 
             {
                 // Closed in finally so a failed query still releases the service.
-                ServiceFactory.CloseService(serivce);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -31,14 +31,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObjectCollection GetMoEntityIdsByPPBomEntityId(Context ctx, List<long> lstPPBomEntityId)
         {
-            var serivce = ServiceFactory.GetTrackUpDownService(ctx);
+            var service = ServiceFactory.GetTrackUpDownService(ctx);
             try
             {
-                return serivce.GetMoEntityIdsByPPBomEntityId(ctx, lstPPBomEntityId);
+                return service.GetMoEntityIdsByPPBomEntityId(ctx, lstPPBomEntityId);
             }
             finally
             {
-                ServiceFactory.CloseService(serivce);
+                ServiceFactory.CloseService(service);
             }
         }
 
