@@ -26,14 +26,14 @@ namespace Kingdee.K3.SCM.ServiceHelper.SP
         {
             // Sets GET_QTY to 0 for the listed inbound entries. Resetting the same id twice yields
             // the same result.
-            var cmd = ServiceFactory.GetService<ISpInStockService>(ctx);
+            var service = ServiceFactory.GetService<ISpInStockService>(ctx);
             try
             {
-                cmd.ResetIsPickInInStcokEntry(ctx, lstInStockEntryId);
+                service.ResetIsPickInInStcokEntry(ctx, lstInStockEntryId);
             }
             finally
             {
-                ServiceFactory.CloseService(cmd);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -51,16 +51,16 @@ namespace Kingdee.K3.SCM.ServiceHelper.SP
         {
             // validationErrorInfos comes first as an out parameter. Its errors reach the caller
             // only if the service returns without throwing.
-            var cmd = ServiceFactory.GetService<ISpInStockService>(ctx);
+            var service = ServiceFactory.GetService<ISpInStockService>(ctx);
             try
             {
                 // lstInStockHeadId and listFilter default to null and are forwarded as null when
                 // omitted.
-                return cmd.GetBomSourceInfoByInStockEntryId(out validationErrorInfos, ctx, lstInStockEntryId, lstInStockHeadId, listFilter);
+                return service.GetBomSourceInfoByInStockEntryId(out validationErrorInfos, ctx, lstInStockEntryId, lstInStockHeadId, listFilter);
             }
             finally
             {
-                ServiceFactory.CloseService(cmd);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -75,14 +75,14 @@ namespace Kingdee.K3.SCM.ServiceHelper.SP
         {
             // This method calls the manufacturing IMFGServiceForSCM rather than ISpInStockService,
             // yet it is released the same way.
-            var cmd = ServiceFactory.GetService<IMFGServiceForSCM>(ctx);
+            var service = ServiceFactory.GetService<IMFGServiceForSCM>(ctx);
             try
             {
-                return cmd.GetBomQueryForwardResult_ForPSV(ctx, sourceData, option);
+                return service.GetBomQueryForwardResult_ForPSV(ctx, sourceData, option);
             }
             finally
             {
-                ServiceFactory.CloseService(cmd);
+                ServiceFactory.CloseService(service);
             }
         }
 
@@ -95,16 +95,16 @@ namespace Kingdee.K3.SCM.ServiceHelper.SP
         /// <returns></returns>
         public static List<SPInstockPickInfo> GetPickedInstockEntrys(Context ctx, List<long> ids, bool isEntryId)
         {
-            var cmd = ServiceFactory.GetService<ISpInStockService>(ctx);
+            var service = ServiceFactory.GetService<ISpInStockService>(ctx);
             try
             {
                 // isEntryId tells the service whether ids are entry ids or header ids. Passing the
                 // wrong one queries the wrong key.
-                return cmd.GetPickedInstockEntrys(ctx, ids, isEntryId);
+                return service.GetPickedInstockEntrys(ctx, ids, isEntryId);
             }
             finally
             {
-                ServiceFactory.CloseService(cmd);
+                ServiceFactory.CloseService(service);
             }
         }
     }
