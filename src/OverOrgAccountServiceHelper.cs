@@ -574,8 +574,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IOverOrgAccountService service = ServiceFactory.GetOverOrgAccountService(ctx);
             try
             {
-                var result = service.GetIOSNewSettleCostPrice(ctx, items, costpricesource);
-                return result;
+                return service.GetIOSNewSettleCostPrice(ctx, items, costpricesource);
             }
             finally
             {
@@ -590,8 +589,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             {
                 // Passing null as args may be ambiguous between the two overloads at compile time,
                 // unless it is cast to one of the two types.
-                var result = service.GetIOSNewSettleCostPrice(ctx, items, args);
-                return result;
+                return service.GetIOSNewSettleCostPrice(ctx, items, args);
             }
             finally
             {
@@ -607,8 +605,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IOverOrgAccountService service = ServiceFactory.GetOverOrgAccountService(ctx);
             try
             {
-                var result = service.GetIOSPriceListPrice(ctx, items, lstpricelistId, iosParms);
-                return result;
+                return service.GetIOSPriceListPrice(ctx, items, lstpricelistId, iosParms);
             }
             finally
             {
@@ -627,8 +624,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             {
                 // The GId string is forwarded unchecked. An empty value is handled, or not, by the
                 // service.
-                var result = service.GetIOSMidPriceListId(ctx, gId);
-                return result;
+                return service.GetIOSMidPriceListId(ctx, gId);
             }
             finally
             {
@@ -643,8 +639,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             try
             {
                 // The count is returned as a long directly from the service for the given GID.
-                var result = service.GetMidCount(ctx, newGID);
-                return result;
+                return service.GetMidCount(ctx, newGID);
             }
             finally
             {
@@ -662,8 +657,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             {
                 // The returned long is handed back to the caller. The later updates to this log
                 // expect a logentryId, so callers keep whatever value they need from here.
-                var result = service.WriteScheduleSettleLog(ctx, schedulesettleId, scheduleId, parmstring, msg, fissuccess);
-                return result;
+                return service.WriteScheduleSettleLog(ctx, schedulesettleId, scheduleId, parmstring, msg, fissuccess);
             }
             finally
             {
