@@ -17,16 +17,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static AliPostDataPackage ConvertEntryIdsToPostData(Context ctx, IEnumerable<string> entryIds)
         {
-            // The local variable shares its name with the interface type IAliService; inside these
-            // methods the name refers to the instance.
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.ConvertEntryIdsToPostData(ctx, entryIds);
+                return aliService.ConvertEntryIdsToPostData(ctx, entryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -36,14 +34,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static int UpdatePurReqEntryPublishField(Context ctx, IEnumerable<long> entryIds, bool isPublish)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.UpdatePurReqEntryPublishField(ctx, entryIds, isPublish);
+                return aliService.UpdatePurReqEntryPublishField(ctx, entryIds, isPublish);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -53,40 +51,40 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static AliPriceDataPackage GetAliPriceInfo(Context ctx, IEnumerable<string> entryIds)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetAliPriceInfo(ctx, entryIds);
+                return aliService.GetAliPriceInfo(ctx, entryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
         public static AliPriceUpdateDataPackage GetAliPriceUpdateInfo(Context ctx, IEnumerable<string> entryIds)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetAliPriceUpdateInfo(ctx, entryIds);
+                return aliService.GetAliPriceUpdateInfo(ctx, entryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
         public static AliOrgDataPackage GetCanImportOrgData(Context ctx)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetCanImportOrgData(ctx);
+                return aliService.GetCanImportOrgData(ctx);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -96,14 +94,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static void UpdateQueryPriceBillId(Context ctx, Dictionary<long, long> billDatas)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                IAliService.UpdateQueryPriceBillId(ctx, billDatas);
+                aliService.UpdateQueryPriceBillId(ctx, billDatas);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -113,14 +111,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static Dictionary<string,long> GetExistSuppliersInfo(Context ctx, List<string> supplierNameAndOrgIdPair)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetExistSuppliersInfo(ctx, supplierNameAndOrgIdPair);
+                return aliService.GetExistSuppliersInfo(ctx, supplierNameAndOrgIdPair);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -130,27 +128,27 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static void InsertOrgData(Context ctx, Dictionary<long, string> dic)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                IAliService.InsertOrgData(ctx, dic);
+                aliService.InsertOrgData(ctx, dic);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
         public static bool HasPurchaseFun(Context ctx, long orgId)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.HasPurchaseFun(ctx, orgId);
+                return aliService.HasPurchaseFun(ctx, orgId);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
         /// <summary>
@@ -159,14 +157,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static bool ValidatePermisssion(Context ctx,long userId, long orgId, string objectTypeId, string permissionItemId)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.ValidatePermisssion(ctx,  userId, orgId, objectTypeId, permissionItemId);
+                return aliService.ValidatePermisssion(ctx,  userId, orgId, objectTypeId, permissionItemId);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
         /// <summary>
@@ -174,14 +172,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static List<long> GetHasPermissionOrgsByUserId(Context ctx, long userId, string objectTypeId, string permissionItemId)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetHasPermissionOrgsByUserId(ctx,  userId, objectTypeId, permissionItemId);
+                return aliService.GetHasPermissionOrgsByUserId(ctx,  userId, objectTypeId, permissionItemId);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -191,14 +189,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static string GetPurchasePlatformOrgId(Context ctx, long cloudOrgId)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetPurchasePlatformOrgId(ctx, cloudOrgId);
+                return aliService.GetPurchasePlatformOrgId(ctx, cloudOrgId);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
 
@@ -207,14 +205,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static Dictionary<long, string> GetOrgNames(Context ctx, List<long> ids)
         {
-            IAliService IAliService = ServiceFactory.GetAliService(ctx);
+            IAliService aliService = ServiceFactory.GetAliService(ctx);
             try
             {
-                return IAliService.GetOrgNames(ctx,ids);
+                return aliService.GetOrgNames(ctx,ids);
             }
             finally
             {
-                ServiceFactory.CloseService(IAliService);
+                ServiceFactory.CloseService(aliService);
             }
         }
     }
