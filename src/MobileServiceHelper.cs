@@ -144,7 +144,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
         public string GetRequestQuery(HttpContext ctx, string skey)
         {
             request = ctx.Request;
-            string _query = ""; 
+            string value = ""; 
             if (request.RequestType == "GET")
             {
                 // For GET only the query string is consulted; other verbs use the combined request
@@ -152,17 +152,17 @@ namespace Kingdee.K3.SCM.ServiceHelper
                 // or empty values yield "".
                 if (request.QueryString[skey] != null && !string.IsNullOrEmpty(ctx.Request.QueryString[skey]))
                 {
-                    _query = request.QueryString[skey].ToString().Trim();
+                    value = request.QueryString[skey].ToString().Trim();
                 }
             }
             else
             {
                 if (request[skey] != null && !string.IsNullOrEmpty(request[skey]))
                 {
-                    _query = request[skey].ToString().Trim();
+                    value = request[skey].ToString().Trim();
                 }
             }
-            return _query;
+            return value;
         }
 
         /// <summary>
@@ -174,15 +174,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         {
             // Looks up a Context by token in a per-session dictionary; a null or empty token, a
             // missing dictionary or an unknown token all return null.
-            string _sessionKey = "S_BOSWeb_Session_Context";
+            string sessionKey = "S_BOSWeb_Session_Context";
             if (string.IsNullOrEmpty(userToken))
             {
                 return null;
             }
-            Dictionary<string, Context> _key = HttpContext.Current.Session[_sessionKey] as Dictionary<string, Context>;
-            if (_key != null && _key.ContainsKey(userToken))
+            Dictionary<string, Context> contextsByToken = HttpContext.Current.Session[sessionKey] as Dictionary<string, Context>;
+            if (contextsByToken != null && contextsByToken.ContainsKey(userToken))
             {
-                return _key[userToken];
+                return contextsByToken[userToken];
             }
             return null;
         }
@@ -317,10 +317,10 @@ namespace Kingdee.K3.SCM.ServiceHelper
             long policyID = 0;
             // Items arrives as a JSON array encoded inside the request; a null result gets error
             // code 100. From and To are not range-checked here, unlike in InventorySearch.
-            var Pricejo = KDObjectConverter.DeserializeObject<JSONArray>(jsonObject["Items"].ToString());
+            var priceItems = KDObjectConverter.DeserializeObject<JSONArray>(jsonObject["Items"].ToString());
             int from = 0;
             int to = 0;
-            if (Pricejo == null)
+            if (priceItems == null)
             {
                 JSONObject result = new JSONObject();
                 result.Put(SuccessKey, false);
@@ -335,7 +335,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             var service = ServiceFactory.GetMobileService(ctx);
             try
             {
-                return service.NewSellPrice(ctx, policyID, Pricejo, from, to).ToJSONString();
+                return service.NewSellPrice(ctx, policyID, priceItems, from, to).ToJSONString();
             }
             finally
             {
