@@ -195,11 +195,8 @@ namespace Kingdee.K3.SCM.ServiceHelper
         {
             // FilePath excludes the query string, so "/x/InventorySearch?a=1" gives
             // "InventorySearch". A trailing slash gives "", which falls to the default error.
-            HttpRequest Request = context.Request;
-            String operation = Request.FilePath;
-            string[] names = operation.Split('/');
-            string result = names.Length > 0 ? names[names.Length - 1].Trim() : "";
-            return result;
+            string[] names = context.Request.FilePath.Split('/');
+            return names.Length > 0 ? names[names.Length - 1].Trim() : "";
         }
         #region 库存查询
         /// <summary>
