@@ -167,17 +167,17 @@ namespace Kingdee.K3.SCM.ServiceHelper
 			// The context is used only to obtain the service and is not forwarded to the lookup
 			// itself.
 			IKuaidiBillService service = ServiceFactory.GetService<IKuaidiBillService>(ctx);
-			string carryBillNo;
+			string logisticCompanies;
 			try
 			{
 				// The key and the tracking number are passed through unchanged.
-				carryBillNo = service.GetLogisticCompaniesByCarryBillNo(key, num);
+				logisticCompanies = service.GetLogisticCompaniesByCarryBillNo(key, num);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return carryBillNo;
+			return logisticCompanies;
 		}
 
 		/// <summary>
