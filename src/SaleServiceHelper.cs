@@ -1539,10 +1539,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
 			DynamicObjectCollection result;
 			try
 			{
-				// The intermediate variable has no effect; the value is passed straight into
-				// result.
-				DynamicObjectCollection saleLockMatForCheckAvailableQty = saleService.GetSaleLockMatForCheckAvailableQty(ctx, lstFromSOEIds);
-				result = saleLockMatForCheckAvailableQty;
+				result = saleService.GetSaleLockMatForCheckAvailableQty(ctx, lstFromSOEIds);
 			}
 			finally
 			{
