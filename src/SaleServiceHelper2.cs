@@ -433,7 +433,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             }
             finally
             {
-                ServiceFactory.CloseService(service); ;
+                ServiceFactory.CloseService(service);
             }
         }
 
