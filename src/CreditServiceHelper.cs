@@ -831,16 +831,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         public static DynamicObjectCollection GetARAPBusinessYear(Context ctx, int BusinessType)
         {
             ICreditService service = ServiceFactory.GetCreditService(ctx);
-            DynamicObjectCollection arapbusinessYear;
+            DynamicObjectCollection arapBusinessYear;
             try
             {
-                arapbusinessYear = service.GetARAPBusinessYear(ctx, BusinessType);
+                arapBusinessYear = service.GetARAPBusinessYear(ctx, BusinessType);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return arapbusinessYear;
+            return arapBusinessYear;
         }
         
         /// <summary>
@@ -958,16 +958,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         public static DynamicObjectCollection GetAPICreditInfo(Context ctx, APIQCreditInfoArgs args)
         {
             ICreditService service = ServiceFactory.GetCreditService(ctx);
-            DynamicObjectCollection aPICreditInfo;
+            DynamicObjectCollection apiCreditInfo;
             try
             {
-                aPICreditInfo = service.GetAPICreditInfo(ctx, args);
+                apiCreditInfo = service.GetAPICreditInfo(ctx, args);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return aPICreditInfo;
+            return apiCreditInfo;
         }
 
         /// <summary>
@@ -977,31 +977,31 @@ namespace Kingdee.K3.SCM.ServiceHelper
         public static DataTable GetAPICreditDetailInfo(Context ctx, APIQCreditDetailInfoArgs args)
         {
             ICreditService service = ServiceFactory.GetCreditService(ctx);
-            DataTable aPICreditDetailInfo;
+            DataTable apiCreditDetailInfo;
             try
             {
-                aPICreditDetailInfo = service.GetAPICreditDetailInfo(ctx, args);
+                apiCreditDetailInfo = service.GetAPICreditDetailInfo(ctx, args);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return aPICreditDetailInfo;
+            return apiCreditDetailInfo;
         }
 
         public static DynamicObjectCollection GetAPICreditInfoByNumbers(Context ctx, APIQCreditInfoByNumbersArgs args)
         {
             ICreditService service = ServiceFactory.GetCreditService(ctx);
-            DynamicObjectCollection aPICreditInfoByNumbers;
+            DynamicObjectCollection apiCreditInfoByNumbers;
             try
             {
-                aPICreditInfoByNumbers = service.GetAPICreditInfoByNumbers(ctx, args);
+                apiCreditInfoByNumbers = service.GetAPICreditInfoByNumbers(ctx, args);
             }
             finally
             {
                 ServiceFactory.CloseService(service);
             }
-            return aPICreditInfoByNumbers;
+            return apiCreditInfoByNumbers;
         }
 
         /// <summary>
