@@ -92,18 +92,18 @@ namespace Kingdee.K3.SCM.ServiceHelper
 		public static DynamicObject GetOEMBomBySaleOrder(Context context, long saleOrderId, long saleOrderEntryId)
 		{
 			IOEMBomService service = ServiceFactory.GetOEMBomService(context);
-			DynamicObject oEMBomBySaleOrder;
+			DynamicObject oemBomBySaleOrder;
 			try
 			{
 				// The BOM is identified by both the order id and the entry id. Whether a missing
 				// BOM comes back as null is decided by the service.
-				oEMBomBySaleOrder = service.GetOEMBomBySaleOrder(context, saleOrderId, saleOrderEntryId);
+				oemBomBySaleOrder = service.GetOEMBomBySaleOrder(context, saleOrderId, saleOrderEntryId);
 			}
 			finally
 			{
 				ServiceFactory.CloseService(service);
 			}
-			return oEMBomBySaleOrder;
+			return oemBomBySaleOrder;
 		}
 
 
