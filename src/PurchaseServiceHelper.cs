@@ -77,7 +77,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IPurchaseService service = ServiceFactory.GetPurchaseService(ctx);
             try
             {
-                // According to the existing comment, the entry ids are a comma-separated string
+                // As the parameter's doc says, the entry ids are a comma-separated string
                 // such as 1002,1003. They are forwarded without checking.
                 return service.UpdateMRPClose(ctx, requisitionId, entryIDList, mrpCloseStatus, autoBillClose);
             }
@@ -118,7 +118,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IPurchaseService service = ServiceFactory.GetPurchaseService(ctx);
             try
             {
-                // The existing comment says MRP close applies only when every entry line is fully
+                // The summary says MRP close applies only when every entry line is fully
                 // executed. That rule lives in the service, not here.
                 return service.CheckBillMrpCloseStatus(ctx, requisitionId);
             }
@@ -1983,7 +1983,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IAssessmentServices service = ServiceFactory.GetIAssessmentServices(ctx);
             try
             {
-                // Per the existing comment, deletion is recursive over child items. IsHaveDetail
+                // As the summary says, deletion is recursive over child items. IsHaveDetail
                 // can be used first to see whether any children exist.
                 return service.DeletePURAssIndex(ctx, sNodeId);
             }
