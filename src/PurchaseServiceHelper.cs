@@ -309,8 +309,8 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IPurchaseService service = ServiceFactory.GetPurchaseService(ctx);
             try
             {
-                // This overload also passes documentStatus. When that argument is left out, an
-                // empty string is sent rather than routing to the shorter overload below.
+                // This overload also passes documentStatus. A call that leaves out only that
+                // argument goes to the shorter overload below; one that leaves out more is ambiguous.
                 return service.MergeOrSplitBill(ctx, rule, bsInfo, selectRows, OpType, tableName, primaryKey, documentStatus);
             }
             finally
