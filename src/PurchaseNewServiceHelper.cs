@@ -31,18 +31,18 @@ namespace Kingdee.K3.SCM.ServiceHelper
             // the finally never runs, so CloseService is never handed a service that was never
             // obtained. Every method in this class follows the same acquire, then try, then
             // finally shape.
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The return value is computed before the finally runs. The caller gets the remote
                 // result only after the service has been closed.
-                return purchaseFormService.GetVmiIdentifyFromPurOrgMaterial(ctx, purOrgId,materialMasterId);
+                return purchaseNewService.GetVmiIdentifyFromPurOrgMaterial(ctx, purOrgId,materialMasterId);
             }
             finally
             {
                 // Runs on every exit path, including when the remote call throws. The exception
                 // still reaches the caller, but the service is closed first.
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -55,14 +55,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>是否关联付款</returns>
         public static bool HasRelatePayBill(Context ctx, long orderId, long payBillEntryid)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.HasRelatePayBill(ctx, orderId, payBillEntryid);
+                return purchaseNewService.HasRelatePayBill(ctx, orderId, payBillEntryid);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -74,14 +74,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool CheckHasRelateInnerBill(Context ctx, long inStockFId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.CheckHasRelateInnerBill(ctx, inStockFId);
+                return purchaseNewService.CheckHasRelateInnerBill(ctx, inStockFId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -94,16 +94,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool UpdateEntrySupplier(Context ctx, StringBuilder entryIdList, DynamicObject selectedSupplier, long purchaseOrgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // entryIdList is passed through as the same StringBuilder instance the caller
                 // gave. This wrapper neither builds nor checks its contents.
-                return purchaseFormService.UpdateEntrySupplier(ctx, entryIdList, selectedSupplier, purchaseOrgId);
+                return purchaseNewService.UpdateEntrySupplier(ctx, entryIdList, selectedSupplier, purchaseOrgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -115,14 +115,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetPriceCategoryList(Context ctx, long purchaseOrgId, List<long> lstMaterialIds, List<long> lstCurrencyId, List<long> lstUnitId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetPriceCategoryList(ctx, purchaseOrgId, lstMaterialIds, lstCurrencyId, lstUnitId);
+                return purchaseNewService.GetPriceCategoryList(ctx, purchaseOrgId, lstMaterialIds, lstCurrencyId, lstUnitId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -135,17 +135,17 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>key:非主业务单元内码,val:主业务单元内码</returns>
         public static Dictionary<long, long> GetMasterIds(Context ctx, string baseDataType, List<long> ids)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Per the summary, the result maps each non-master business-unit id to its master
                 // id. ids with no match may be absent from the dictionary, so callers should use
                 // TryGetValue rather than the indexer.
-                return purchaseFormService.GetMasterIds(ctx, baseDataType, ids);
+                return purchaseNewService.GetMasterIds(ctx, baseDataType, ids);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -157,14 +157,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetWXPublicAcc(Context ctx, long WXPublicAcc)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetWXPublicAcc(ctx, WXPublicAcc);
+                return purchaseNewService.GetWXPublicAcc(ctx, WXPublicAcc);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -177,14 +177,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetPurchasePriceListForQuotePriceFirst(Context ctx, List<long> lstMaterialIds, long purchaseOrgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetPurchasePriceListForQuotePriceFirst(ctx, lstMaterialIds, purchaseOrgId);
+                return purchaseNewService.GetPurchasePriceListForQuotePriceFirst(ctx, lstMaterialIds, purchaseOrgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
         /// <summary>
@@ -196,14 +196,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetPurchasePriceListForQuotePriceFirstByMG(Context ctx, List<long> lstMaterialIds, long purchaseOrgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetPurchasePriceListForQuotePriceFirstByMG(ctx, lstMaterialIds, purchaseOrgId);
+                return purchaseNewService.GetPurchasePriceListForQuotePriceFirstByMG(ctx, lstMaterialIds, purchaseOrgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -214,16 +214,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>核销订单结果</returns>
         public static PurQuotaResult QuotaPushOrders(Context ctx, PurQuotaOrderInfo quotaOrderInfo)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // quotaOrderInfo is forwarded unchanged. Whatever PurQuotaResult the service
                 // builds is returned as is, even when it reports a failure inside it.
-                return purchaseFormService.QuotaPushOrders(ctx, quotaOrderInfo);
+                return purchaseNewService.QuotaPushOrders(ctx, quotaOrderInfo);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -234,14 +234,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static Dictionary<string, string> GetBillTypes(Context ctx, string formId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetBillTypes(ctx, formId);
+                return purchaseNewService.GetBillTypes(ctx, formId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -253,14 +253,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static Dictionary<string, string> GetQuoteReqEntryBillTypeDics(Context ctx, List<long> notStandBillTypeEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetQuoteReqEntryBillTypeDics(ctx, notStandBillTypeEntryIds);
+                return purchaseNewService.GetQuoteReqEntryBillTypeDics(ctx, notStandBillTypeEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -270,14 +270,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetTransferoutQtyList(Context ctx, long[] entryIdList)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetTransferoutQtyList(ctx, entryIdList);
+                return purchaseNewService.GetTransferoutQtyList(ctx, entryIdList);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -289,14 +289,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSupplierCurrencyIdList(Context ctx, long[] suppIdList)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSupplierCurrencyIdList(ctx, suppIdList);
+                return purchaseNewService.GetSupplierCurrencyIdList(ctx, suppIdList);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -309,14 +309,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static List<QuotaCustomFields> GetQuoteCustomFieldMapping(Context ctx)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetQuoteCustomFieldMapping(ctx);
+                return purchaseNewService.GetQuoteCustomFieldMapping(ctx);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -328,14 +328,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool IsToAllSuppliers(Context ctx, string inquiryBill)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.IsToAllSuppliers(ctx, inquiryBill);
+                return purchaseNewService.IsToAllSuppliers(ctx, inquiryBill);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -351,16 +351,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static List<long> GetLinkBillEntryIds(Context ctx, string linkTableName, string srcTableName, string[] trackIds, string[] trackEntryIds, bool isTrackDown)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // trackIds and trackEntryIds are string arrays, not numeric ids. isTrackDown
                 // chooses the direction of the lookup and is forwarded without change.
-                return purchaseFormService.GetLinkBillEntryIds(ctx, linkTableName, srcTableName, trackIds, trackEntryIds, isTrackDown);
+                return purchaseNewService.GetLinkBillEntryIds(ctx, linkTableName, srcTableName, trackIds, trackEntryIds, isTrackDown);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -377,28 +377,28 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static List<long> GetTrackBillIdsForScp(Context ctx, string linkTableName, string srcTableName, string tableName, string[] trackIds, bool isTrackUp, bool isShowEntry)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // isTrackUp and isShowEntry are independent flags. Both are forwarded as given.
-                return purchaseFormService.GetTrackBillIdsForScp(ctx, linkTableName, srcTableName, tableName, trackIds, isTrackUp, isShowEntry);
+                return purchaseNewService.GetTrackBillIdsForScp(ctx, linkTableName, srcTableName, tableName, trackIds, isTrackUp, isShowEntry);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
         public static DynamicObjectCollection GetInStockAnalysis(Context ctx, long orgId, DateTime dtNow)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetInStockAnalysis(ctx, orgId, dtNow);
+                return purchaseNewService.GetInStockAnalysis(ctx, orgId, dtNow);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -410,14 +410,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>true:更新成功；false：更新失败</returns>
         public static bool UpdateQuoteMsg(Context ctx, long billId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.UpdateQuoteMsg(ctx, billId);
+                return purchaseNewService.UpdateQuoteMsg(ctx, billId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -428,14 +428,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>申请单预测方案集合</returns>
         public static DynamicObjectCollection GetSummaryPredictData(Context ctx, List<long> lstEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSummaryPredictData(ctx, lstEntryIds);
+                return purchaseNewService.GetSummaryPredictData(ctx, lstEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -446,14 +446,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>申请单生产需求明细集合</returns>
         public static DynamicObjectCollection GetSummaryProduceData(Context ctx, List<long> lstEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSummaryProduceData(ctx, lstEntryIds);
+                return purchaseNewService.GetSummaryProduceData(ctx, lstEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -464,14 +464,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns>申请单生产日计划集合</returns>
         public static DynamicObjectCollection GetSummaryPlanData(Context ctx, List<long> lstEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSummaryPlanData(ctx, lstEntryIds);
+                return purchaseNewService.GetSummaryPlanData(ctx, lstEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -484,27 +484,27 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetRelationData(Context ctx, List<long> lstEntryIds, string SourceBill)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetRelationData(ctx, lstEntryIds, SourceBill);
+                return purchaseNewService.GetRelationData(ctx, lstEntryIds, SourceBill);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
         public static DynamicObjectCollection GetFMtoNOByMatId(Context ctx, List<long> lstEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetFMtoNOByMatId(ctx, lstEntryIds);
+                return purchaseNewService.GetFMtoNOByMatId(ctx, lstEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -514,16 +514,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="priceListLimitData"></param>
         public static void UpdateBillUpDownPrice(Context ctx, List<PriceListLimitDataItem> priceListLimitData, string tmpTableName, string FromID)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // This call returns nothing, so the only sign of failure is an exception. The
                 // finally still closes the service before that exception reaches the caller.
-                purchaseFormService.UpdateBillUpDownPrice(ctx, priceListLimitData, tmpTableName, FromID);
+                purchaseNewService.UpdateBillUpDownPrice(ctx, priceListLimitData, tmpTableName, FromID);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -536,14 +536,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetUserStaffInUseOrg(Context ctx, long userId, long useOrgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetUserStaffInUseOrg(ctx, userId, useOrgId);
+                return purchaseNewService.GetUserStaffInUseOrg(ctx, userId, useOrgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -552,14 +552,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObjectCollection GetPPBOMInfoBySubOrderEntryIds(Context ctx, List<long> subOrderEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetPPBOMInfoBySubOrderEntryIds(ctx, subOrderEntryIds);
+                return purchaseNewService.GetPPBOMInfoBySubOrderEntryIds(ctx, subOrderEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -568,14 +568,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObjectCollection GetMOBOMInfoByMOOrderEntryIds(Context ctx, List<long> moOrderEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetMOBOMInfoByMOOrderEntryIds(ctx, moOrderEntryIds);
+                return purchaseNewService.GetMOBOMInfoByMOOrderEntryIds(ctx, moOrderEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -587,14 +587,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSummaryOutsourcingData(Context ctx, List<long> lstEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSummaryOutsourcingData(ctx, lstEntryIds);
+                return purchaseNewService.GetSummaryOutsourcingData(ctx, lstEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -605,14 +605,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetPPBOMIdByOrderEntry(Context ctx, List<long> lstEntryids)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetPPBOMIdByOrderEntry(ctx, lstEntryids);
+                return purchaseNewService.GetPPBOMIdByOrderEntry(ctx, lstEntryids);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -625,16 +625,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="option">是否是反审核等调整</param>
         public static void WriteBackPurchaseOrder(Context ctx, DynamicObject[] changeObj, DynamicObject[] poObj, OperateOption option)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // changeObj and poObj are the caller's arrays, passed by reference. Any change the
                 // service makes to those entities is visible to the caller afterwards.
-                purchaseFormService.WriteBackPurchaseOrder(ctx, changeObj, poObj, option);
+                purchaseNewService.WriteBackPurchaseOrder(ctx, changeObj, poObj, option);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -646,14 +646,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool CheckPOExistsNotActivedData(Context ctx, long fId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.CheckPOExistsNotActivedData(ctx, fId);
+                return purchaseNewService.CheckPOExistsNotActivedData(ctx, fId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -663,16 +663,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="ctx"></param>
         public static void ReChangeFlag(Context ctx)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Takes only the context, so the service decides which orders the status change
                 // applies to.
-                purchaseFormService.ReChangeFlag(ctx);
+                purchaseNewService.ReChangeFlag(ctx);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -682,15 +682,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="ctx"></param>
         public static void PushReChangeFlag(Context ctx, string[] id)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // id is a string array of bill ids, forwarded as given.
-                purchaseFormService.PushReChangeFlag(ctx, id);
+                purchaseNewService.PushReChangeFlag(ctx, id);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -700,17 +700,17 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="ctx"></param>
         public static void ReBatchClose(Context ctx)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Takes only the context. The summary says it closes orders whose arrival is
                 // incomplete and whose change date falls before a set date, and that date is not
                 // supplied from here.
-                purchaseFormService.ReBatchClose(ctx);
+                purchaseNewService.ReBatchClose(ctx);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -723,16 +723,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="option">是否是反审核等调整</param>
         public static void WriteBackPurchaseContract(Context ctx, DynamicObject[] changeObj, DynamicObject[] contractObj, OperateOption option)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // This overload has no PurContractChangeCommon. It forwards to the four-argument
                 // overload on the service, not to the five-argument one below.
-                purchaseFormService.WriteBackPurchaseContract(ctx, changeObj, contractObj, option);
+                purchaseNewService.WriteBackPurchaseContract(ctx, changeObj, contractObj, option);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -746,16 +746,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="purContractChangeCommon">合同变更逻辑</param>
         public static void WriteBackPurchaseContract(Context ctx, DynamicObject[] changeObj, DynamicObject[] contractObj, OperateOption option, PurContractChangeCommon purContractChangeCommon)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // purContractChangeCommon is the caller's instance and is handed to the service
                 // without being copied here.
-                purchaseFormService.WriteBackPurchaseContract(ctx, changeObj, contractObj, option, purContractChangeCommon);
+                purchaseNewService.WriteBackPurchaseContract(ctx, changeObj, contractObj, option, purContractChangeCommon);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -767,14 +767,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool CheckContractExistsNotActivedData(Context ctx, long fId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.CheckContractExistsNotActivedData(ctx, fId);
+                return purchaseNewService.CheckContractExistsNotActivedData(ctx, fId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -785,14 +785,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetMaterialUseLot(Context ctx, long[] materialIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetMaterialUseLot(ctx, materialIds);
+                return purchaseNewService.GetMaterialUseLot(ctx, materialIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -806,16 +806,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSupplierMRBRankingList(Context ctx, DateTime begindate, DateTime enddate, List<long> supplierIds = null)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // supplierIds defaults to null, and that null is forwarded as is. This wrapper
                 // never swaps it for an empty list.
-                return purchaseFormService.GetSupplierMRBRankingList(ctx, begindate, enddate, supplierIds);
+                return purchaseNewService.GetSupplierMRBRankingList(ctx, begindate, enddate, supplierIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -827,16 +827,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetOverduedOrderList(Context ctx, List<long> supplierIds = null)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // A null supplierIds, the default, is passed straight to the service. What null
                 // means there is up to the service.
-                return purchaseFormService.GetOverduedOrderList(ctx, supplierIds);
+                return purchaseNewService.GetOverduedOrderList(ctx, supplierIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -850,16 +850,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetUnInstockReceiveBillList(Context ctx, DateTime begindate, DateTime enddate, List<long> supplierIds = null)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // DateTime bounds are forwarded with no check that begindate is earlier than
                 // enddate.
-                return purchaseFormService.GetUnInstockReceiveBillList(ctx, begindate, enddate, supplierIds);
+                return purchaseNewService.GetUnInstockReceiveBillList(ctx, begindate, enddate, supplierIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -873,16 +873,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetUnInstockReceiveBillNewList(Context ctx, string begindate, string enddate, List<long> supplierIds = null)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Unlike GetUnInstockReceiveBillList, the bounds here are strings. Any date
                 // formatting is the caller's job, because this wrapper does no parsing.
-                return purchaseFormService.GetUnInstockReceiveBillNewList(ctx, begindate, enddate, supplierIds);
+                return purchaseNewService.GetUnInstockReceiveBillNewList(ctx, begindate, enddate, supplierIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -894,14 +894,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool isEffectPurDepart(Context ctx, long deptId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.isEffectPurDepart(ctx, deptId);
+                return purchaseNewService.isEffectPurDepart(ctx, deptId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -912,16 +912,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static List<PriceListLimitDataItem> GetPriceListLimitData(Context ctx, List<int> priceListEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // priceListEntryIds is a List of int, not long as in most other id lists in this
                 // class. Callers holding long ids must convert them before calling.
-                return purchaseFormService.GetPriceListLimitData(ctx, priceListEntryIds);
+                return purchaseNewService.GetPriceListLimitData(ctx, priceListEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -936,18 +936,18 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static List<PriceListLimitDataItem> GetPriceListLimitDataByBill(Context ctx, Dictionary<int, int> priceListEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The key is the bill type, 1 to 5 as listed in the summary, and the value is one
                 // entry id. Since a Dictionary cannot hold duplicate keys, each call can carry at
                 // most one entry id per bill type. For example, two purchase-order entries cannot
                 // both go under key 1 in the same call.
-                return purchaseFormService.GetPriceListLimitDataByBill(ctx, priceListEntryIds);
+                return purchaseNewService.GetPriceListLimitDataByBill(ctx, priceListEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -958,16 +958,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static Dictionary<long,int> GetCurrAmountDigit(Context ctx, List<long> currencyIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The result is keyed by currency id. A currency with no precision found may be
                 // missing, so read it with TryGetValue.
-                return purchaseFormService.GetCurrAmountDigit(ctx, currencyIds);
+                return purchaseNewService.GetCurrAmountDigit(ctx, currencyIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -977,14 +977,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="ctx"></param>
         public static void SaveAssortReqHistory(Context ctx, Kingdee.K3.SCM.Core.PUR.AssortReqHistoryArg arg)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                purchaseFormService.SaveAssortReqHistory(ctx, arg);
+                purchaseNewService.SaveAssortReqHistory(ctx, arg);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -995,14 +995,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetHavenotSaveScpRecBills(Context ctx, List<long> billIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetHavenotSaveScpRecBills(ctx, billIds);
+                return purchaseNewService.GetHavenotSaveScpRecBills(ctx, billIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1014,14 +1014,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetPoBkInfoByEntryIds(Context ctx, string[] entryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetPoBkInfoByEntryIds(ctx, entryIds);
+                return purchaseNewService.GetPoBkInfoByEntryIds(ctx, entryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1034,14 +1034,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="msg">备注</param>
         public static void LogPurBusInfo(Context ctx, string key, string data, string msg)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                purchaseFormService.LogPurBusInfo(ctx, key, data, msg);
+                purchaseNewService.LogPurBusInfo(ctx, key, data, msg);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1054,14 +1054,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSupplierInsight(Context ctx, string supplierNum, string supplierMasterId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSupplierInsight(ctx, supplierNum, supplierMasterId);
+                return purchaseNewService.GetSupplierInsight(ctx, supplierNum, supplierMasterId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1076,16 +1076,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static string GetSIPurchaseAmount(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The amount comes back as a string, not a decimal. Parse it if you need to do
                 // arithmetic with it.
-                return purchaseFormService.GetSIPurchaseAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSIPurchaseAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1100,14 +1100,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSIRecentTransInfo(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSIRecentTransInfo(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSIRecentTransInfo(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1121,14 +1121,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSITransDetail(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSITransDetail(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSITransDetail(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1143,16 +1143,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static string GetSIInstockAmount(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Also returns a string amount. The StartDate and EndDate range is forwarded
                 // without validation.
-                return purchaseFormService.GetSIInstockAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSIInstockAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1167,14 +1167,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static string GetSIReturnAmount(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSIReturnAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSIReturnAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1189,14 +1189,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static string GetSIPayAmount(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSIPayAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSIPayAmount(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1207,14 +1207,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSISupplierArr(Context ctx, string SupplierNum, string SupplierMasterId, DateTime StartDate, DateTime EndDate)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSISupplierArr(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
+                return purchaseNewService.GetSISupplierArr(ctx, SupplierNum, SupplierMasterId, StartDate, EndDate);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1225,14 +1225,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static bool GetVMINcTypeCanChange(Context ctx)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetVMINcTypeCanChange(ctx);
+                return purchaseNewService.GetVMINcTypeCanChange(ctx);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1244,16 +1244,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static int DeleteNC_Supplier(Context ctx, string NCID)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The int result is whatever count the service returns. This wrapper does not
                 // interpret it.
-                return purchaseFormService.DeleteNC_Supplier(ctx, NCID);
+                return purchaseNewService.DeleteNC_Supplier(ctx, NCID);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1265,14 +1265,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static int DeleteNC_Org(Context ctx, string NCID)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.DeleteNC_Org(ctx, NCID);
+                return purchaseNewService.DeleteNC_Org(ctx, NCID);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1284,14 +1284,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static int DeleteNC_Head(Context ctx, string NCID)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.DeleteNC_Head(ctx, NCID);
+                return purchaseNewService.DeleteNC_Head(ctx, NCID);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1304,15 +1304,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static int CreateNcLog_Head(Context ctx, string vmiNCType, string NCID)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The int result comes straight from the service and is not checked here.
-                return purchaseFormService.CreateNcLog_Head(ctx, vmiNCType, NCID);
+                return purchaseNewService.CreateNcLog_Head(ctx, vmiNCType, NCID);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1324,14 +1324,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="ConsumptionOrgIdString"></param>
         public static void CreateNcLog_Org(Context ctx, string ncId, string ConsumptionOrgIdString)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                purchaseFormService.CreateNcLog_Org(ctx, ncId, ConsumptionOrgIdString);
+                purchaseNewService.CreateNcLog_Org(ctx, ncId, ConsumptionOrgIdString);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1343,15 +1343,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="SupplierMastIdString"></param>
         public static void CreateNcLog_Sup(Context ctx, string ncId, long[] SupplierMastIdString)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Despite its name, SupplierMastIdString is a long array and is forwarded as one.
-                purchaseFormService.CreateNcLog_Sup(ctx, ncId, SupplierMastIdString);
+                purchaseNewService.CreateNcLog_Sup(ctx, ncId, SupplierMastIdString);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1364,16 +1364,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetExistsNc_Org(Context ctx, string ncId, string ConsumptionOrgIdString)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // ConsumptionOrgIdString is a single string carrying the org ids. Its format is
                 // set by the service and passed through untouched.
-                return purchaseFormService.GetExistsNc_Org(ctx, ncId, ConsumptionOrgIdString);
+                return purchaseNewService.GetExistsNc_Org(ctx, ncId, ConsumptionOrgIdString);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1386,14 +1386,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetExistsNc_Sup(Context ctx, string ncId, long[] SupplierMastIdString)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetExistsNc_Sup(ctx, ncId, SupplierMastIdString);
+                return purchaseNewService.GetExistsNc_Sup(ctx, ncId, SupplierMastIdString);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1403,14 +1403,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetBillTypeUserParam(Context ctx, string formId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetBillTypeUserParam(ctx, formId);
+                return purchaseNewService.GetBillTypeUserParam(ctx, formId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1421,14 +1421,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="xPOCommon"></param>
         public static void DoAttachmentSave(Context ctx, OperateOption op, PurContractChangeCommon xPOCommon)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                purchaseFormService.DoAttachmentSave(ctx, op, xPOCommon);
+                purchaseNewService.DoAttachmentSave(ctx, op, xPOCommon);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1440,14 +1440,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSupplierUnfinished(Context ctx, string supplierNum, long supplierMasterId, long orgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSupplierUnfinished(ctx, supplierNum, supplierMasterId, orgId);
+                return purchaseNewService.GetSupplierUnfinished(ctx, supplierNum, supplierMasterId, orgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1459,14 +1459,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="supplierMasterId"></param>
         public static DynamicObjectCollection GetSURecentTransInfo(Context ctx, string supplierNum, long supplierMasterId, long orgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSURecentTransInfo(ctx, supplierNum, supplierMasterId, orgId);
+                return purchaseNewService.GetSURecentTransInfo(ctx, supplierNum, supplierMasterId, orgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1478,14 +1478,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSUIncompletBusCount(Context ctx, List<string> uniques, SupplierForbidFreezeArg sfarg)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSUIncompletBusCount(ctx, uniques, sfarg);
+                return purchaseNewService.GetSUIncompletBusCount(ctx, uniques, sfarg);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1497,14 +1497,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSUIncompletBusDetail(Context ctx, SupplierForbidFreezeArg sfarg)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSUIncompletBusDetail(ctx, sfarg);
+                return purchaseNewService.GetSUIncompletBusDetail(ctx, sfarg);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1517,14 +1517,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSUIncompletPayable(Context ctx, string tempTableName, SupplierForbidFreezeArg sfarg)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSUIncompletPayable(ctx, tempTableName, sfarg);
+                return purchaseNewService.GetSUIncompletPayable(ctx, tempTableName, sfarg);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1537,14 +1537,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSUIncompletedPrepay(Context ctx, string tempTableName, SupplierForbidFreezeArg sfarg)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSUIncompletedPrepay(ctx, tempTableName, sfarg);
+                return purchaseNewService.GetSUIncompletedPrepay(ctx, tempTableName, sfarg);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1558,14 +1558,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static DynamicObjectCollection GetSUVMIInvertory(Context ctx, string tempTableName, long supplierMasterId, long orgId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetSUVMIInvertory(ctx, tempTableName, supplierMasterId, orgId);
+                return purchaseNewService.GetSUVMIInvertory(ctx, tempTableName, supplierMasterId, orgId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1574,18 +1574,18 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static PurOrderRiskConfig GetOrderRiskConfig(Context ctx, bool isDefault)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Calling GetOrderRiskConfig(ctx, flag) with two arguments binds to this overload,
                 // not the JSONObject one. C# prefers a candidate that needs no omitted optional
                 // parameter. To reach the JSON version you must pass configType explicitly, for
                 // example GetOrderRiskConfig(ctx, true, "base").
-                return purchaseFormService.GetOrderRiskConfig(ctx, isDefault);
+                return purchaseNewService.GetOrderRiskConfig(ctx, isDefault);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1598,16 +1598,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <returns></returns>
         public static JSONObject GetOrderRiskConfig(Context ctx, bool isDefault, string configType = "base")
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // This is only chosen when configType is supplied. With two arguments, the
                 // PurOrderRiskConfig overload above wins, as noted there.
-                return purchaseFormService.GetOrderRiskConfig(ctx, isDefault, configType);
+                return purchaseNewService.GetOrderRiskConfig(ctx, isDefault, configType);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1616,17 +1616,17 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static bool UpdateRiskConfig(Context ctx, string config, out string message, string configType = "base")
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // message is an out parameter. The service assigns it before returning, and the
                 // finally then closes the service, so message is already set when the caller sees
                 // it. If the call throws, message is never assigned.
-                return purchaseFormService.UpdateRiskConfig(ctx, config, out message, configType);
+                return purchaseNewService.UpdateRiskConfig(ctx, config, out message, configType);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1635,14 +1635,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetOrderRiskScore(Context ctx, long fid)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetOrderRiskScore(ctx, fid);
+                return purchaseNewService.GetOrderRiskScore(ctx, fid);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1651,16 +1651,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static decimal GetOrderRiskScoreByConfigType(Context ctx, long fid, string configType)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The score is a decimal for one configType, unlike GetOrderRiskScore, which
                 // returns the full JSONObject.
-                return purchaseFormService.GetOrderRiskScoreByConfigType(ctx, fid, configType);
+                return purchaseNewService.GetOrderRiskScoreByConfigType(ctx, fid, configType);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1669,14 +1669,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetOrderRiskCardData(Context ctx, long fid, string cardkey)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetOrderRiskCardData(ctx, fid, cardkey);
+                return purchaseNewService.GetOrderRiskCardData(ctx, fid, cardkey);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1685,15 +1685,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetPriceRiskDiagram(Context ctx, long fid, int orderSeq)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // orderSeq is an int sequence forwarded next to fid. It is not range-checked here.
-                return purchaseFormService.GetPriceRiskDiagram(ctx, fid, orderSeq);
+                return purchaseNewService.GetPriceRiskDiagram(ctx, fid, orderSeq);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1702,14 +1702,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static void InitMaterialMonitorObj(Context ctx)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                purchaseFormService.InitMaterialMonitorObj(ctx);
+                purchaseNewService.InitMaterialMonitorObj(ctx);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1718,14 +1718,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetMaterialMarketDiagram(Context ctx, string materialNumber)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetMaterialMarketDiagram(ctx, materialNumber);
+                return purchaseNewService.GetMaterialMarketDiagram(ctx, materialNumber);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1734,14 +1734,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetExternalRiskDetailData(Context ctx, long fid, string dataType)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetExternalRiskDetailData(ctx, fid, dataType);
+                return purchaseNewService.GetExternalRiskDetailData(ctx, fid, dataType);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1750,17 +1750,17 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static void SetOrderiskNetworkCtrl(Context ctx, NetWorkCtrlMonitorInfo netCtrlMonitorObj)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // netCtrlMonitorObj is passed to the service unchanged. Pair this with
                 // ClearOrderRiskNetworkCtrl using the same network-control id so the control does
                 // not stay set.
-                purchaseFormService.SetOrderiskNetworkCtrl(ctx, netCtrlMonitorObj);
+                purchaseNewService.SetOrderiskNetworkCtrl(ctx, netCtrlMonitorObj);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1769,14 +1769,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObject GetOrderRiskNetworkCtrl(Context ctx, string netCtrlId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetOrderRiskNetworkCtrl(ctx, netCtrlId);
+                return purchaseNewService.GetOrderRiskNetworkCtrl(ctx, netCtrlId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1785,16 +1785,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static void ClearOrderRiskNetworkCtrl(Context ctx, string netCtrlId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Clears the control set through SetOrderiskNetworkCtrl. Call it on the failure
                 // path as well, since nothing here clears it automatically.
-                purchaseFormService.ClearOrderRiskNetworkCtrl(ctx, netCtrlId);
+                purchaseNewService.ClearOrderRiskNetworkCtrl(ctx, netCtrlId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1803,14 +1803,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetOrderRiskLicenseInfo(Context ctx, string pageId, bool hasLicense)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetOrderRiskLicenseInfo(ctx, pageId, hasLicense);
+                return purchaseNewService.GetOrderRiskLicenseInfo(ctx, pageId, hasLicense);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1819,16 +1819,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static JSONObject GetBusinessInfoUseCount(Context ctx, bool insertEncord)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // insertEncord is a flag forwarded as is. Whether the count is also recorded
                 // depends on the service.
-                return purchaseFormService.GetBusinessInfoUseCount(ctx, insertEncord);
+                return purchaseNewService.GetBusinessInfoUseCount(ctx, insertEncord);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1837,14 +1837,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static DynamicObjectCollection GetOrderRelateBillPriceInfo(Context ctx, List<long> poEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.GetOrderRelateBillPriceInfo(ctx, poEntryIds);
+                return purchaseNewService.GetOrderRelateBillPriceInfo(ctx, poEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1853,16 +1853,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static List<string> UpdateRelateBillPrice2(Context ctx, List<DynamicObject> selBillPriceInfo)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Returns the list of strings produced by the service. An empty list is passed
                 // through, not turned into null.
-                return purchaseFormService.UpdateRelateBillPrice2(ctx, selBillPriceInfo);
+                return purchaseNewService.UpdateRelateBillPrice2(ctx, selBillPriceInfo);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1871,16 +1871,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static List<string> UpdateRelateBillPrice3(Context ctx, List<DynamicObject> selBillPriceInfo, out bool updateSuccess)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // updateSuccess is an out parameter, set by the service before the finally closes
                 // it. If the call throws, it is never assigned.
-                return purchaseFormService.UpdateRelateBillPrice3(ctx, selBillPriceInfo, out updateSuccess);
+                return purchaseNewService.UpdateRelateBillPrice3(ctx, selBillPriceInfo, out updateSuccess);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1889,14 +1889,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static int UpdatePOX_SynPriceFlag(Context ctx, List<long> POXIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.UpdatePOX_SynPriceFlag(ctx, POXIds);
+                return purchaseNewService.UpdatePOX_SynPriceFlag(ctx, POXIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1905,14 +1905,14 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static bool CheckPOHasNotAuditReturn(Context ctx, List<long> POIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
-                return purchaseFormService.CheckPOHasNotAuditReturn(ctx, POIds);
+                return purchaseNewService.CheckPOHasNotAuditReturn(ctx, POIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1921,16 +1921,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static long GetPPBOMPKeyBySUBEntryID(Context ctx, long lSubReqEntryId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The wrapper name ends in SUBEntryID while the service method ends in SubEntryID.
                 // Both refer to this same call.
-                return purchaseFormService.GetPPBOMPKeyBySubEntryID(ctx, lSubReqEntryId);
+                return purchaseNewService.GetPPBOMPKeyBySubEntryID(ctx, lSubReqEntryId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1940,16 +1940,16 @@ namespace Kingdee.K3.SCM.ServiceHelper
 
         public static Dictionary<long, decimal> UpdateSubPickQty(Context ctx, List<long> pooEntryIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // The dictionary comes straight from the service and is keyed by long ids with
                 // decimal quantities.
-                return purchaseFormService.UpdateSubPickQty(ctx, pooEntryIds);
+                return purchaseNewService.UpdateSubPickQty(ctx, pooEntryIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1959,15 +1959,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// <param name="ctx"></param>
         public static void RepairRecSRJoinQty(Context ctx, List<long> billIds)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // billIds is forwarded as given. Duplicate or empty lists are not filtered here.
-                purchaseFormService.RepairRecSRJoinQty(ctx, billIds);
+                purchaseNewService.RepairRecSRJoinQty(ctx, billIds);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1976,15 +1976,15 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static string GetCurrentOperateUserName(Context ctx, string netctrlId, string billId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // netctrlId and billId are both strings and are forwarded unchanged.
-                return purchaseFormService.GetCurrentOperateUserName(ctx, netctrlId, billId);
+                return purchaseNewService.GetCurrentOperateUserName(ctx, netctrlId, billId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
@@ -1993,30 +1993,30 @@ namespace Kingdee.K3.SCM.ServiceHelper
         /// </summary>
         public static void DeleteCurrentUserOpBillNetctrl(Context ctx, string netctrlId, string billId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // Pass the same netctrlId and billId values that were used when the lock was
                 // taken.
-                purchaseFormService.DeleteCurrentUserOpBillNetctrl(ctx, netctrlId, billId);
+                purchaseNewService.DeleteCurrentUserOpBillNetctrl(ctx, netctrlId, billId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
 
         public static string GetCommonContactAddress(Context ctx, long contactId)
         {
-            IPurchaseNewService purchaseFormService = ServiceFactory.GetPurchaseNewService(ctx);
+            IPurchaseNewService purchaseNewService = ServiceFactory.GetPurchaseNewService(ctx);
             try
             {
                 // contactId is forwarded, and the string result is returned as is.
-                return purchaseFormService.GetCommonContactAddress(ctx, contactId);
+                return purchaseNewService.GetCommonContactAddress(ctx, contactId);
             }
             finally
             {
-                ServiceFactory.CloseService(purchaseFormService);
+                ServiceFactory.CloseService(purchaseNewService);
             }
         }
     }
