@@ -552,10 +552,7 @@ namespace Kingdee.K3.SCM.ServiceHelper
             IOverOrgAccountService service = ServiceFactory.GetOverOrgAccountService(ctx);
             try
             {
-                // The result is held in a local only so it can be returned. The finally block
-                // still runs after assignment and before the value leaves the method.
-                DynamicObjectCollection result = service.GetMiddleDataCostInfo(ctx, entrys, costType);
-                return result;
+                return service.GetMiddleDataCostInfo(ctx, entrys, costType);
             }
             finally
             {
